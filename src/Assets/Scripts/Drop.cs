@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Drop : MonoBehaviour {
+
+    public void DropApp()
+    {
+        Debug.Log("Dropped");
+    }
+}
