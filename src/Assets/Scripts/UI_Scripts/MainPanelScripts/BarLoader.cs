@@ -68,9 +68,10 @@ public class BarLoader : MonoBehaviour {
     public void startBar()
     {
         timer = 0;
+        enabled = true;
         showVideo();
     }
-    public void StopBar() { }
+    public void StopBar() { enabled = false; }
 
     public void showVideo()
     {
