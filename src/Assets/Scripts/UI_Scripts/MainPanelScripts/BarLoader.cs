@@ -22,7 +22,7 @@ public class BarLoader : MonoBehaviour {
     private AppodealAutoStart appodeal;
 
     private float timer;
-    private float steep;
+    private float step;
     private float max_size;
 
     private PanelsController controller;
@@ -35,7 +35,7 @@ public class BarLoader : MonoBehaviour {
         isShowed = false;
         controller = GameObject.Find("Canvas").GetComponent<PanelsController>();
         max_size = barLoad.rectTransform.rect.width;
-        steep = max_size / maxVal;
+        step = max_size / maxVal;
         Debug.Log("Size x = " + barLoad.rectTransform.rect.width);
     }
 	
@@ -43,7 +43,7 @@ public class BarLoader : MonoBehaviour {
     {
         timer = timer + Time.deltaTime;
 
-        float size = timer * steep;
+        float size = timer * step;
 
         if( size >= max_size)
         {
@@ -61,7 +61,7 @@ public class BarLoader : MonoBehaviour {
             showVideo();
         }
 
-        barLoad.rectTransform.sizeDelta = new Vector2(-max_size + timer * steep, 0 );
+        barLoad.rectTransform.sizeDelta = new Vector2(-max_size + timer * step, 0 );
 
     }
 
