@@ -34,7 +34,7 @@ public class MainPanelUIController : MonoBehaviour {
         {
             if(loginField.text.Length <= 2)
             {
-                GetComponentInParent<PanelsController>().showErorPanel();
+                GetComponentInParent<PanelsController>().showErrorPanel();
                 return;
             }
             else

@@ -17,7 +17,7 @@ public class PanelsController : MonoBehaviour {
         panels[index].SetActive(true);
     }
 
-    public void showErorPanel()
+    public void showErrorPanel()
     {
         errorPanel.SetActive(true);
     }
