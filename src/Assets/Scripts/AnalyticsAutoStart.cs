@@ -17,9 +17,7 @@ public class AnalyticsAutoStart : MonoBehaviour
 
 	void Start ()
     {
-        GoogleAnalytics analytics = GetComponent<GoogleAnalytics>();
-
-        analytics.LogEvent(START_TITLE, START);
+        GetComponent<GoogleAnalytics>().LogEvent(START_TITLE, START);
 
 	}
 
